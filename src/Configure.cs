@@ -135,13 +135,13 @@ namespace PDA
         public static void Save()
         {
             // Save writes every key in Settings, including ones no property exposes.
-            var str = JsonConvert.SerializeObject(Settings, new JsonSerializerSettings()
+            var json = JsonConvert.SerializeObject(Settings, new JsonSerializerSettings()
             {
                 NullValueHandling = NullValueHandling.Ignore
             });
             // This replaces the whole file, using the same relative path the static constructor
             // reads.
-            File.WriteAllText(FileName, str);
+            File.WriteAllText(FileName, json);
         }
     }
 }
